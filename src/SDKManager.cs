@@ -15,6 +15,7 @@ public class SDKManager : MonoBehaviour
     }
     void Awake()
     {
+        instance = this;
         // Android-side UnitySendMessage calls find this receiver by GameObject name, so the name
         // must stay exactly "SDKManager" for the callbacks below to arrive.
         gameObject.name = "SDKManager";
@@ -55,7 +56,7 @@ public class SDKManager : MonoBehaviour
         // Android.
         using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         {
-            AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+            using AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
 
             if (jo != null)
             {
